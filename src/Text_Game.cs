@@ -124,7 +124,7 @@ public class Text_Game {
 		case KAKAO_STATUS.SUCCESS_NOT_VERIFIED: message = Get_text(TEXT_TYPE.COMMOND, "SUCCESS_NOT_VERIFIED"); break;
 		case KAKAO_STATUS.UNDER_MAINTENANCE: message = Get_text(TEXT_TYPE.COMMOND, "UNDER_MAINTENANCE"); break;
 		case KAKAO_STATUS.KAServerErrorNotAuthorized: message = Get_text(TEXT_TYPE.COMMOND, "KAServerErrorNotAuthorized"); break;
-		case KAKAO_STATUS.ERROR: message = Get_text(TEXT_TYPE.COMMOND, "ERROR ") + NativeHelper.error.status; break;
+		case KAKAO_STATUS.ERROR: message = Get_text(TEXT_TYPE.COMMOND, "ERROR") + NativeHelper.error.status; break;
 		case KAKAO_STATUS.LOWER_AGE_LIMIT: message = Get_text(TEXT_TYPE.COMMOND, "LOWER_AGE_LIMIT"); break;
 		case KAKAO_STATUS.KAServerErrorInvaildGrant: message = Get_text(TEXT_TYPE.COMMOND, "KAServerErrorInvaildGrant"); break;
 		case KAKAO_STATUS.INVALID_PUSH_TOKEN: message = Get_text(TEXT_TYPE.COMMOND, "INVALID_PUSH_TOKEN"); break;

@@ -30,7 +30,7 @@ public class menu_show_shop_tip : MonoBehaviour
 	void Show_Shop()
 	{
 		// Opens the shop panel through a message first, then closes this tip.
-		Util.SendMessage_UiPanel("76_shop_new", "Show_Shop_Joomuck");
+		Util.SendMessage_UiPanel("76_shop_new", "Show_Shop");
 		Hide_Tip();
 	}
 }
