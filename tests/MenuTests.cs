@@ -5,7 +5,8 @@ using Xunit;
 public class MenuTests
 {
 	menu_popup popup;
-	Save_Info save = SaveLoad.instance.Get_Data();
+	// Read after the test's Scene call, so the save is the one in the tests' folder.
+	Save_Info save { get { return SaveLoad.instance.Get_Data(); } }
 
 	//===========================boast==============================
 	menu_boast Boast_Scene(string _friendid)
