@@ -295,6 +295,7 @@ public class Text_Game {
 		case 703: desc = Get_text(TEXT_TYPE.SHOP, "MARK_PET_3"); break;
 		case 704: desc = Get_text(TEXT_TYPE.SHOP, "MARK_PET_4"); break;
 		case 705: desc = Get_text(TEXT_TYPE.SHOP, "MARK_PET_5"); break;
+		case 706: desc = Get_text(TEXT_TYPE.SHOP, "MARK_PET_6"); break;
 		case 400: desc = Get_text(TEXT_TYPE.SHOP, "MARK_SKILL_1"); break;
 		case 401: desc = Get_text(TEXT_TYPE.SHOP, "MARK_SKILL_2"); break;
 		case 402: desc = Get_text(TEXT_TYPE.SHOP, "MARK_SKILL_3"); break;

@@ -66,6 +66,7 @@ public class TextTests
 		Assert.Equal("神鳄：冲撞时刀枪不入，撞开挡路的障碍。", Text_Game.Get_ItemDecoExplain(702));
 		Assert.Equal("ERROR", Text_Game.Get_ItemDecoExplain(510));
 		Assert.Equal("吸金", Text_Game.Get_ChrMark(701));
+		Assert.Equal("神秘", Text_Game.Get_ChrMark(706));
 		Assert.Equal("error", Text_Game.Get_ChrMark(999));
 		Assert.Equal("枚", Text_Game.Get_Unit(203));
 		Assert.Equal("个", Text_Game.Get_Unit(400));
