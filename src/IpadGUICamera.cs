@@ -13,27 +13,23 @@ public class IpadGUICamera : MonoBehaviour
 		uiRoot.minimumHeight = 320;
 		uiRoot.maximumHeight = 1500;
 		
-		// Puts the shorter side in xSize and the longer side in ySize, so portrait and landscape
-		// give the same result.
-		float xSize = Screen.height;
-		float ySize = Screen.width;
-		if (xSize>ySize)
+		// Puts the shorter side in shortSide and the longer side in longSide, so portrait and
+		// landscape give the same result.
+		float shortSide = Screen.height;
+		float longSide = Screen.width;
+		if (shortSide>longSide)
 		{
-			xSize = Screen.width;
-			ySize = Screen.height;
+			shortSide = Screen.width;
+			longSide = Screen.height;
 		}
 		GameObject uiCamera = GameObject.Find("Camera");
 		Camera uiGUICamera = uiCamera.GetComponent<Camera>();
-		float temp1 = 800f / ySize;
-		float temp2 = 480f / xSize;
-		
-		float xx;
+		float longRatio = 800f / longSide;
+		float shortRatio = 480f / shortSide;
 		
 		// Takes the larger ratio against an 800x480 reference. For example, a 1024x768 screen
 		// gives 800/1024 = 0.78 and 480/768 = 0.625, so 0.78 is used.
-		xx  = temp1>temp2?temp1:temp2;
-		
-		uiGUICamera.orthographicSize = xx;
+		uiGUICamera.orthographicSize = longRatio>shortRatio?longRatio:shortRatio;
 
 	}
 	
