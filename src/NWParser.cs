@@ -177,9 +177,7 @@ public class NWParser
     {
         JSONNode root = JSON.Parse(jsonString);
 
-        int rc = root["RC"].AsInt;
-
-        return rc;
+        return root["RC"].AsInt;
     }
 
     public SHOPBUYAPP_DATA parseShopbuyAppProdFromJsonString(string jsonString)
@@ -806,9 +804,7 @@ public class NWParser
         {
             JSONNode node = root["EX"][i];
             ACTIVITY_ITEM item = new ACTIVITY_ITEM();
-            // The string conversion comes from SimpleJSON's implicit cast, so the extra "as
-            // string" has no effect.
-            item.img_name = (string)node["IMAGE"] as string;
+            item.img_name = (string)node["IMAGE"];
             item.type = (string)node["TYPE"];
             item.img_url = (string)node["URL"];
             data.data.Add(item);
