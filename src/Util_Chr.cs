@@ -122,10 +122,6 @@ public class Util_Chr : MonoBehaviour
 			
 			if(_chr_ditemlv > 0){
 				
-				// Computed but never read; with item_nextlevel 10, levels 1-10 give 1 and 11 give
-				// 2, and a zero item_nextlevel would throw.
-				int _res = ((_chr_ditemlv-1)/BaseGame.item_nextlevel)+1;
-				
 				switch (i) {
 				case 0:
 					_animation.HideBone("fir_cap", false);
