@@ -142,8 +142,7 @@ class Data_Game
     }
 	
   /// <summary>
-  /// Data_Game is not a MonoBehaviour, so Unity never calls this. The shown code only clears
-  /// _instance here.
+  /// Data_Game is not a MonoBehaviour, so Unity never calls this. It only clears _instance.
   /// </summary>
   void OnDestroy()
   {
