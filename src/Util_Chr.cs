@@ -116,7 +116,7 @@ public class Util_Chr : MonoBehaviour
 	public static void Set_ChrItem(SmoothMoves.BoneAnimation _animation){
 		
 		// Slots 0, 2 and 3 swap default bones for fitted ones; slot 1 has no visible parts.
-		for(int i=0;i<4;i++){
+		for(int i=0;i<BaseGame.shop_item_gap;i++){
 			
 			int _chr_ditemlv = Util_Game.Get_ChrItemlevel(BaseGame.sel_chr,i);
 			
